@@ -1,0 +1,70 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Places this object 0.4 units along x from the bike picked by Controller.moto, keeping its own y
+/// and z.
+/// </summary>
+[Serializable]
+public class CameraTarget : UnityEngine.MonoBehaviour
+{
+
+
+	public GameObject moto01;
+	public GameObject moto02;
+	public GameObject moto03;
+	public GameObject moto04;
+	public GameObject moto05;
+	public GameObject moto06;
+
+	public virtual void Update()
+	{
+		// Only values 1 to 6 move the object; any other value leaves it where it is.
+		if (Controller.moto == 1)
+		{
+			Vector3 _position_c00;
+			_position_c00 = transform.position;
+			_position_c00.x = moto01.transform.position.x + 0.4f;
+			transform.position = _position_c00;
+		}
+		if (Controller.moto == 2)
+		{
+			Vector3 _position_c01;
+			_position_c01 = transform.position;
+			_position_c01.x = moto02.transform.position.x + 0.4f;
+			transform.position = _position_c01;
+		}
+		if (Controller.moto == 3)
+		{
+			Vector3 _position_c02;
+			_position_c02 = transform.position;
+			_position_c02.x = moto03.transform.position.x + 0.4f;
+			transform.position = _position_c02;
+		}
+		if (Controller.moto == 4)
+		{
+			Vector3 _position_c03;
+			_position_c03 = transform.position;
+			_position_c03.x = moto04.transform.position.x + 0.4f;
+			transform.position = _position_c03;
+		}
+		if (Controller.moto == 5)
+		{
+			Vector3 _position_c04;
+			_position_c04 = transform.position;
+			_position_c04.x = moto05.transform.position.x + 0.4f;
+			transform.position = _position_c04;
+		}
+		if (Controller.moto == 6)
+		{
+			Vector3 _position_c05;
+			_position_c05 = transform.position;
+			_position_c05.x = moto06.transform.position.x + 0.4f;
+			transform.position = _position_c05;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

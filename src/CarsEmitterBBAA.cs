@@ -1,0 +1,87 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Emitter that keeps spawning random vehicles at its own x and z until the game stops.
+/// </summary>
+[Serializable]
+public class CarsEmitterBBAA : UnityEngine.MonoBehaviour
+{
+	public GameObject[] vehicles;
+	public float interval;
+
+	 public CarsEmitterBBAA()
+	{
+		interval = 3.0f;
+	}
+
+	// Use this for initialization
+	public virtual IEnumerator Start()
+	{
+		// Waits for the interval as it is when the wait begins; a change made during the wait
+		// applies to the next one.
+		yield return new WaitForSeconds(interval);
+		Emitter();
+	}
+
+	 public virtual void Emitter()
+	{
+		// No spawn after a crash, with no fuel, or when play is off, but the timer keeps running
+		// so spawning resumes when the flags allow.
+		if (Controller.playerCrashed != true && Controller.fuel == true && Controller.canPlay == true)
+		{
+			// The int upper bound is left out: indices 0 to 7, so vehicles needs at least eight
+			// entries.
+			GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0, 8)]);
+			float _position_x_c02;
+			float _transform_position_x_c00;
+			float _position_x_c03;
+			_transform_position_x_c00 = transform.position.x;
+			_position_x_c03 = _transform_position_x_c00;
+			Vector3 _position_c04;
+			Vector3 _clone_transform_position_c00;
+			Vector3 _position_c05;
+			_clone_transform_position_c00 = clone.transform.position;
+			_position_c04 = _clone_transform_position_c00;
+			_position_c04.x = _position_x_c02 = _position_x_c03;
+			_position_c05 = _position_c04;
+			clone.transform.position = _position_c05;
+			float _position_z_c02;
+			float _transform_position_z_c00;
+			float _position_z_c03;
+			_transform_position_z_c00 = transform.position.z;
+			_position_z_c03 = _transform_position_z_c00;
+			Vector3 _position_c06;
+			Vector3 _clone_transform_position_c01;
+			Vector3 _position_c07;
+			_clone_transform_position_c01 = clone.transform.position;
+			_position_c06 = _clone_transform_position_c01;
+			_position_c06.z = _position_z_c02 = _position_z_c03;
+			_position_c07 = _position_c06;
+			clone.transform.position = _position_c07;
+		}
+		// Starts a new wait-and-spawn cycle, giving one spawn per interval for the life of the
+		// object.
+		StartCoroutine(Start());
+	}
+
+	public virtual void Update()
+	{
+		// While the button or touch is held, spawns come every 0.4 to 0.8 seconds; after release,
+		// every 0.7 to 1.2 seconds.
+		if (Input.GetMouseButtonDown(0))
+		{
+			interval = UnityEngine.Random.Range(0.4f, 0.8f);
+		}
+		if (Input.GetMouseButtonUp(0))
+		{
+			interval = UnityEngine.Random.Range(0.7f, 1.2f);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,26 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class City02PriceController : MonoBehaviour
+{
+	public City02PriceController()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// The price text is rebuilt every frame; once the city is owned, the GUIText is switched
+		// off and stays off.
+		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city02Price.ToString());
+		if (Controller.city02 == 1)
+		{
+			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class City03PriceController : MonoBehaviour
+{
+	public City03PriceController()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// Shows "$ " and the price, for example "$ 500"; the text is hidden once city03 is 1.
+		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city03Price.ToString());
+		if (Controller.city03 == 1)
+		{
+			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,25 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class City04PriceController : MonoBehaviour
+{
+	public City04PriceController()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// The price label is switched off once city04 is 1 and is never re-enabled in this script.
+		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city04Price.ToString());
+		if (Controller.city04 == 1)
+		{
+			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

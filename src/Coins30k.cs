@@ -1,0 +1,14 @@
+using UnityEngine;
+using System.Collections;
+
+public class Coins30k : MonoBehaviour {
+	
+	/// <summary>
+	/// Each instance adds 30000 coins once, then removes itself after one second.
+	/// </summary>
+	IEnumerator Start () {
+		Controller.totalMoney+=30000;
+		yield return new WaitForSeconds(1);
+		Destroy(gameObject);
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class CollisionDown : UnityEngine.MonoBehaviour
+{
+	public Transform main;
+
+	public virtual void Start()
+	{
+		main = GameObject.Find("Player").transform;
+	}
+
+	public virtual void Update()
+	{
+		if (transform.position.z <= main.transform.position.z - 5)
+			Destroy(gameObject);
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// The player passes this obstacle only while jumping; playerCrashed and canPlay make
+		// repeat hits do nothing.
+		if (other.tag == "Player" && !Controller.playerCrashed && !Controller.isJumping && Controller.canPlay)
+		{
+			Destroy(GameObject.Find("PlayerShadow"));
+			GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);
+		}
+	}
+}

@@ -1,0 +1,88 @@
+using UnityEngine;
+using System.Collections;
+
+public class Controller : MonoBehaviour 
+{
+	public static bool playerCrashed;
+	public static bool isPaused;	
+	public static bool canPlay;
+	public static bool lowFuel;
+	public static bool fuel=true;
+	public static bool isJumping;
+	public static bool isCrouch;
+	public static bool magnet;	
+	public static bool blockTouch;
+	public static int times=1;	
+	public static float speed=8;
+	public static int city=1;
+	public static int city02;
+	public static int city03;
+	public static int city04;
+	public static int city02Price=10000;
+	public static int city03Price=20000;
+	public static int city04Price=30000;
+	public static int moto=1;
+	public static int moto01=1;
+	public static int moto02;
+	public static int moto03;
+	public static int moto04;
+	public static int moto05;
+	public static int moto06;
+	public static int moto02Price=10000;
+	public static int moto03Price=20000;
+	public static int moto04Price=30000;
+	public static int moto05Price=40000;
+	public static int moto06Price=50000;
+	public static float distance;
+	public static int money;
+	public static float turboMoney;
+	public static int total;
+	public static int record;
+	public static int totalMoney;	
+	public static int volume=5;
+	public static int music;
+
+	/// <summary>
+	/// Loads saved progress, keeps this object across scenes, then opens the menu after 2 seconds.
+	/// </summary>
+	IEnumerator Start () {
+		//Guardados
+		totalMoney=PlayerPrefs.GetInt("TotalMoney");
+		music = PlayerPrefs.GetInt("Music");
+		record =PlayerPrefs.GetInt("Record");
+		city02=PlayerPrefs.GetInt("City02");
+		city03=PlayerPrefs.GetInt("City03");
+		city04=PlayerPrefs.GetInt("City04");
+		moto02=PlayerPrefs.GetInt("Moto02");
+		moto03=PlayerPrefs.GetInt("Moto03");
+		moto04=PlayerPrefs.GetInt("Moto04");
+		moto05=PlayerPrefs.GetInt("Moto05");
+		// Keeps the static state holder alive when MenuMain and later scenes load.
+		DontDestroyOnLoad(transform.gameObject);
+		// -1 equals SleepTimeout.NeverSleep, so the screen stays on during play.
+		Screen.sleepTimeout= -1;			
+		Screen.SetResolution(480,800, true);		
+		Application.targetFrameRate=800;	
+		record =PlayerPrefs.GetInt("Record");	
+		yield return new WaitForSeconds(2);
+		Application.LoadLevel("MenuMain");
+	}
+
+	void Update () {	
+	}
+
+	void Pitch(){
+		GetComponent<AudioSource>().pitch=1;
+	}
+
+	void PitchAdd(){
+		// Raises the engine pitch only while speed is at most 20.
+		if(speed<=20)
+		GetComponent<AudioSource>().pitch+=0.016f;
+	}
+
+	IEnumerator GameEnd() {		
+		yield return new WaitForSeconds(2);
+		Application.LoadLevel("MenuMain");
+	}
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections;
+
+public class MagnetEmitter : MonoBehaviour
+{
+	public GameObject fuel;  
+	public float interval = 1f;
+     
+    /// <summary>
+    /// Waits a random 16 to 18 seconds, then calls Emitter once; Emitter restarts this coroutine
+    /// only after a successful spawn.
+    /// </summary>
+    public IEnumerator Start()
+    {
+		interval = Random.Range(16f, 18f); 
+        yield return new WaitForSeconds(interval);
+        Emitter();
+    }
+    
+     public void Emitter()
+    {
+        	bool hl = true;
+			// If the player has crashed or Controller.fuel is false, nothing spawns and the cycle
+			// stops for good.
+			if (Controller.playerCrashed == false && Controller.fuel == hl)
+			{
+            	GameObject tunow = (GameObject) Instantiate(fuel);
+            	// Takes only x and z from this emitter, keeping the prefab's own y height.
+            	tunow.transform.position = new Vector3 (transform.position.x, tunow.transform.position.y, tunow.transform.position.z);
+				tunow.transform.position = new Vector3 (tunow.transform.position.x, tunow.transform.position.y, transform.position.z);
+				StartCoroutine(Start());
+			}
+    }
+}

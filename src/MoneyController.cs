@@ -1,0 +1,21 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MoneyController : MonoBehaviour
+{
+	public MoneyController()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// Shows "$ " and the money from the current run, refreshed every frame.
+		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.money.ToString());
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class ScoreTableDistance : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+		// Shows distance with one decimal, e.g. 12.345 as "12.3 m".
+		this.guiText.text = RuntimeServices.op_Addition(Controller.distance.ToString("F1"), " m");
+	}
+}
