@@ -12,7 +12,7 @@ public class ButtonPlayMenuSelect : MonoBehaviour
 	public virtual void Update()
 	{
 		// Each bike has its own 0/1 flag; a flag of 1 pulls this button in to x 0.86, a flag of 0
-		// parks it at x 2. Bike 6 has no case here, so for it the button keeps its last position.
+		// parks it at x 2.
 		if (Controller.moto == 1 && Controller.moto01 == 0)
 		{
 			Vector3 position = base.transform.position;
@@ -68,6 +68,18 @@ public class ButtonPlayMenuSelect : MonoBehaviour
 			base.transform.position = position;
 		}
 		if (Controller.moto == 5 && Controller.moto05 == 1)
+		{
+			Vector3 position = base.transform.position;
+			position.x = 0.86f;
+			base.transform.position = position;
+		}
+		if (Controller.moto == 6 && Controller.moto06 == 0)
+		{
+			Vector3 position = base.transform.position;
+			position.x = 2f;
+			base.transform.position = position;
+		}
+		if (Controller.moto == 6 && Controller.moto06 == 1)
 		{
 			Vector3 position = base.transform.position;
 			position.x = 0.86f;

@@ -30,6 +30,7 @@ public class Cars : UnityEngine.MonoBehaviour
 	public virtual void Start()
 	{
 		main = GameObject.Find("Player").transform;
+		StartCoroutine(Lane());
 	}
 
 	public virtual void Update()
@@ -198,8 +199,8 @@ public class Cars : UnityEngine.MonoBehaviour
 				}
 			}
 		}
-		// After a 6 second wait only Start is called again, which just looks up the player; the
-		// coroutine does not repeat itself.
+		// After a 6 second wait Start is called again, which looks up the player and starts the
+		// next Lane cycle.
 		yield return new WaitForSeconds((float)6);
 		Start();
 	}

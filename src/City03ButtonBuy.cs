@@ -26,14 +26,14 @@ public class City03ButtonBuy : MonoBehaviour
 		}
 		if (Input.GetMouseButtonUp(0) && base.guiTexture.HitTest(Input.mousePosition))
 		{
-			// Unlike City02ButtonBuy, this purchase stores only the City03 flag and does not write
-			// TotalMoney to PlayerPrefs.
+			// As in City02ButtonBuy, the owned flag and the new balance are stored in PlayerPrefs.
 			if (Controller.totalMoney >= Controller.city03Price)
 			{
 				base.audio.Play();
 				Controller.totalMoney -= Controller.city03Price;
 				Controller.city03 = 1;
 				PlayerPrefs.SetInt("City03", Controller.city03);
+				PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 			}
 			// This runs after the purchase block, so a purchase that leaves the balance at or
 			// under the price does not raise the prompt, because city03 is already 1.
@@ -52,6 +52,7 @@ public class City03ButtonBuy : MonoBehaviour
 			Controller.totalMoney -= Controller.city03Price;
 			Controller.city03 = 1;
 			PlayerPrefs.SetInt("City03", Controller.city03);
+			PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		}
 		if (Controller.totalMoney <= Controller.city03Price && Controller.city03 == 0 && GameObject.Find("question") == null)
 		{

@@ -26,13 +26,14 @@ public class City04ButtonBuy : MonoBehaviour
 		}
 		if (Input.GetMouseButtonUp(0) && base.guiTexture.HitTest(Input.mousePosition))
 		{
-			// Only the City04 flag is written to PlayerPrefs here; the lowered balance is not.
+			// As in City02ButtonBuy, the owned flag and the new balance are stored in PlayerPrefs.
 			if (Controller.totalMoney >= Controller.city04Price)
 			{
 				base.audio.Play();
 				Controller.totalMoney -= Controller.city04Price;
 				Controller.city04 = 1;
 				PlayerPrefs.SetInt("City04", Controller.city04);
+				PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 			}
 			// The duplicate check uses the name "question"; the prompt only counts if the spawned
 			// object carries that name.
@@ -51,6 +52,7 @@ public class City04ButtonBuy : MonoBehaviour
 			Controller.totalMoney -= Controller.city04Price;
 			Controller.city04 = 1;
 			PlayerPrefs.SetInt("City04", Controller.city04);
+			PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		}
 		if (Controller.totalMoney <= Controller.city04Price && Controller.city04 == 0 && GameObject.Find("question") == null)
 		{

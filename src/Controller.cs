@@ -57,6 +57,7 @@ public class Controller : MonoBehaviour
 		moto03=PlayerPrefs.GetInt("Moto03");
 		moto04=PlayerPrefs.GetInt("Moto04");
 		moto05=PlayerPrefs.GetInt("Moto05");
+		moto06=PlayerPrefs.GetInt("Moto06");
 		// Keeps the static state holder alive when MenuMain and later scenes load.
 		DontDestroyOnLoad(transform.gameObject);
 		// -1 equals SleepTimeout.NeverSleep, so the screen stays on during play.
@@ -79,6 +80,17 @@ public class Controller : MonoBehaviour
 		// Raises the engine pitch only while speed is at most 20.
 		if(speed<=20)
 		GetComponent<AudioSource>().pitch+=0.016f;
+	}
+
+	// Billing hands a paid purchase here; the matching CoinsNNk object credits the pack.
+	void PurchaseSucceeded(string productId){
+		GameObject pack = new GameObject(productId);
+		if(productId=="coins10k") pack.AddComponent<Coins10k>();
+		if(productId=="coins30k") pack.AddComponent<Coins30k>();
+		if(productId=="coins60k") pack.AddComponent<Coins60k>();
+		if(productId=="coins120k") pack.AddComponent<Coins120k>();
+		if(productId=="coins250k") pack.AddComponent<Coins250k>();
+		if(productId=="coins500k") pack.AddComponent<Coins500k>();
 	}
 
 	IEnumerator GameEnd() {		

@@ -33,6 +33,9 @@ public class TimesController2 : MonoBehaviour
 			Controller.fuel = true;
 		}
 		else {
+			// The run ends once, when the gauge first drops below 0.06.
+			if (Controller.fuel)
+				GameObject.Find("PlayerObject").SendMessage("NoFuel", SendMessageOptions.DontRequireReceiver);
 			Controller.fuel = false;
 		}
 		
