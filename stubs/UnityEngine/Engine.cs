@@ -101,7 +101,7 @@ namespace UnityEngine
 			Send("Update");
 			foreach (Routine r in routines.ToArray())
 			{
-				if (!r.owner.gameObject.InScene) routines.Remove(r);
+				if (r.owner.destroyed || !r.owner.gameObject.InScene) routines.Remove(r);
 				else if (r.frame < frame && Time.now >= r.resumeAt - 1e-4 && !Advance(r)) routines.Remove(r);
 			}
 			Send("LateUpdate");
@@ -278,7 +278,6 @@ namespace UnityEngine
 		internal static double now;
 		public static float timeScale = 1;
 		public static float deltaTime { get; internal set; }
-		public static float time { get { return (float)now; } }
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
