@@ -7,6 +7,7 @@ public class Coins10k : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		Controller.totalMoney+=10000;
+		PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		yield return new WaitForSeconds(1);
 		Destroy(gameObject);
 	}

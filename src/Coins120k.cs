@@ -8,6 +8,7 @@ public class Coins120k : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		Controller.totalMoney+=120000;
+		PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		yield return new WaitForSeconds(1);
 		Destroy(gameObject);
 	}

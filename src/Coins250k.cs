@@ -8,6 +8,7 @@ public class Coins250k : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		Controller.totalMoney+=250000;
+		PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		yield return new WaitForSeconds(1);
 		Destroy(gameObject);
 	}

@@ -8,6 +8,7 @@ public class Coins30k : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		Controller.totalMoney+=30000;
+		PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		yield return new WaitForSeconds(1);
 		Destroy(gameObject);
 	}

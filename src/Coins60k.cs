@@ -8,6 +8,7 @@ public class Coins60k : MonoBehaviour {
 	/// </summary>
 	IEnumerator Start () {
 		Controller.totalMoney+=60000;
+		PlayerPrefs.SetInt("TotalMoney", Controller.totalMoney);
 		yield return new WaitForSeconds(1);
 		Destroy(gameObject);
 	}

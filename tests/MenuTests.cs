@@ -115,11 +115,12 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void J8_CoinPacksAreCreditedOnlyWhenBillingAnswersPaid()
+	public void J8_CoinPacksAreCreditedAndSavedOnlyWhenBillingAnswersPaid()
 	{
 		Scene.BootObject();
 		System.Type[] buttons = { typeof(ButtonCoins10k), typeof(ButtonCoins30k), typeof(ButtonCoins60k), typeof(ButtonCoins120k), typeof(ButtonCoins250k), typeof(ButtonCoins500k) };
 		int[] packs = { 10000, 30000, 60000, 120000, 250000, 500000 };
+		int total = 0;
 		for (int i = 0; i < buttons.Length; i++)
 		{
 			GameObject button = Scene.Button(buttons[i], 0.1f + 0.15f * i);
@@ -127,13 +128,18 @@ public class MenuTests
 			Engine.Tap(button);
 			Engine.Run(1);
 			Assert.Equal("coins" + packs[i] / 1000 + "k", GoogleIAB.Instance().lastProduct);
-			Assert.Equal(0, Controller.totalMoney);
+			Assert.Equal(total, Controller.totalMoney);
+			Assert.Equal(total, PlayerPrefs.GetInt("TotalMoney"));
 			GoogleIAB.Instance().AnswerPaid(true);
 			Engine.Tap(button);
 			Engine.Run(2);
-			Assert.Equal(packs[i], Controller.totalMoney);
-			Controller.totalMoney = 0;
+			total += packs[i];
+			Assert.Equal(total, Controller.totalMoney);
 		}
+		Controller.totalMoney = 0;
+		Scene.Make("Controller", typeof(Controller), typeof(AudioSource));
+		Engine.Step();
+		Assert.Equal(970000, Controller.totalMoney);
 	}
 
 	[Fact]
