@@ -49,6 +49,9 @@ public class Controller : MonoBehaviour
 		//Guardados
 		totalMoney=PlayerPrefs.GetInt("TotalMoney");
 		music = PlayerPrefs.GetInt("Music");
+		// A saved mute stops the music that the boot scene starts.
+		if(music==1)
+		GetComponent<AudioSource>().Stop();
 		record =PlayerPrefs.GetInt("Record");
 		city02=PlayerPrefs.GetInt("City02");
 		city03=PlayerPrefs.GetInt("City03");

@@ -75,6 +75,20 @@ public class MenuTests
 	}
 
 	[Fact]
+	public void ASavedMuteStopsTheBootMusicAndNoMuteLeavesItPlaying()
+	{
+		foreach (int saved in new[] { 1, 0 })
+		{
+			Scene.Fresh();
+			PlayerPrefs.SetInt("Music", saved);
+			GameObject controller = Scene.Make("Controller", typeof(Controller), typeof(AudioSource));
+			controller.audio.Play();
+			Engine.Step();
+			Assert.Equal(saved == 0, controller.audio.isPlaying);
+		}
+	}
+
+	[Fact]
 	public void J6_VolumeStepsWithinZeroToFiveAndAppliesInLaterScenes()
 	{
 		GameObject more = Scene.Button(typeof(ButtonVolumeMore), 0.8f);
