@@ -126,10 +126,13 @@ public class PlayerObject : UnityEngine.MonoBehaviour
 
 	/// <summary>
 	/// After 4 seconds the run ends without an ad, unlike a crash.
+	/// A crash during the wait has already ended the run, and nothing more is done.
 	/// </summary>
 	public virtual IEnumerator NoFuel()
 	{
 		yield return new WaitForSeconds(4);
+		if (Controller.playerCrashed)
+			yield break;
 		Controller.playerCrashed = true;
 		animation.Stop();
 		Instantiate(scoreTable);

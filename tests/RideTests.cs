@@ -306,6 +306,25 @@ public class RideTests
 	}
 
 	[Fact]
+	public void ACrashWhileTheTankRunsDryEndsTheRunOnce()
+	{
+		GameObject player = Scene.City();
+		Scene.Make("FuelController", typeof(TimesController2)).At(0.05f, 0);
+		Controller.totalMoney = 100;
+		Controller.money = 40;
+		Engine.Run(1);
+		Assert.False(Controller.fuel);
+		Ahead(player, 2, typeof(CollisionUpDown));
+		Engine.Run(1.5f);
+		Assert.True(Controller.playerCrashed);
+		Assert.Equal(100 + Controller.total, PlayerPrefs.GetInt("TotalMoney"));
+		Object.Destroy(GameObject.Find("ScoreTable(Clone)"));
+		Engine.Run(4);
+		Assert.Null(GameObject.Find("ScoreTable(Clone)"));
+		Assert.Equal(100 + Controller.total, Controller.totalMoney);
+	}
+
+	[Fact]
 	public void J24_HoldingTheScreenEarnsTurboMoneyBankedOnRelease()
 	{
 		Scene.City();
