@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public class ButtonVolumeLess : MonoBehaviour
 {
+	// Set when a mouse click has stepped in OnMouseDown, so that the click's release does not step
+	// again.
+	private bool clicked;
+
 	public ButtonVolumeLess()
 	{
 	}
@@ -12,9 +16,13 @@ public class ButtonVolumeLess : MonoBehaviour
 	{
 		// The check above zero stops the step from going below the lowest level that
 		// ButtonVolumeController maps.
-		if (Input.GetMouseButtonUp(0) && base.guiTexture.HitTest(Input.mousePosition) && Controller.volume > 0)
+		if (Input.GetMouseButtonUp(0) && base.guiTexture.HitTest(Input.mousePosition) && Controller.volume > 0 && !this.clicked)
 		{
 			Controller.volume--;
+		}
+		if (Input.GetMouseButtonUp(0))
+		{
+			this.clicked = false;
 		}
 	}
 
@@ -24,6 +32,7 @@ public class ButtonVolumeLess : MonoBehaviour
 		{
 			Controller.volume--;
 		}
+		this.clicked = true;
 	}
 
 	public virtual void Main()

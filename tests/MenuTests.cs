@@ -104,6 +104,14 @@ public class MenuTests
 		Engine.Tap(less);
 		Assert.Equal(0, Controller.volume);
 		Assert.Equal(0f, AudioListener.volume);
+		// A mouse click sends OnMouseDown before its release: one step each way.
+		Controller.volume = 2;
+		more.SendMessage("OnMouseDown");
+		Engine.Tap(more);
+		Assert.Equal(3, Controller.volume);
+		less.SendMessage("OnMouseDown");
+		Engine.Tap(less);
+		Assert.Equal(2, Controller.volume);
 		Application.LoadLevel("City01");
 		Engine.Step();
 		Controller.volume = 3;
