@@ -78,9 +78,8 @@ public class Cars : UnityEngine.MonoBehaviour
 			Quaternion _rotation_c05;
 			_transform_rotation_c01 = transform.rotation;
 			_rotation_c04 = _transform_rotation_c01;
-			// Writes 180 straight into the quaternion's y component rather than an Euler angle, so
-			// the result is not a normalized quaternion.
-			_rotation_c04.y = _rotation_y_c02;
+			// Sets the y angle to 180, a half turn, and keeps the other two angles.
+			_rotation_c04 = Quaternion.Euler(_transform_rotation_c01.eulerAngles.x, _rotation_y_c02, _transform_rotation_c01.eulerAngles.z);
 			_rotation_c05 = _rotation_c04;
 			transform.rotation = _rotation_c05;
 		}
