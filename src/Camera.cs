@@ -18,12 +18,11 @@ public class Camera : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 _position_c01;
-		_position_c01 = transform.position;
+		Vector3 position = transform.position;
 		// Scaled by Time.deltaTime, so speed is units per second: at 10, one second advances z by
 		// 10.
-		_position_c01.z = transform.position.z + speed * Time.deltaTime;
-		transform.position = _position_c01;
+		position.z = transform.position.z + speed * Time.deltaTime;
+		transform.position = position;
 	}
 
 	public virtual void Main()

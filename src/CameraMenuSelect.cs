@@ -29,17 +29,15 @@ public class CameraMenuSelect : UnityEngine.MonoBehaviour
 		// stopping on it.
 		if (transform.position.x <= target.transform.position.x)
 		{
-			Vector3 _position_c00;
-			_position_c00 = transform.position;
-			_position_c00.x = transform.position.x + 2 * Time.deltaTime;
-			transform.position = _position_c00;
+			Vector3 position = transform.position;
+			position.x = transform.position.x + 2 * Time.deltaTime;
+			transform.position = position;
 		}
 		if (transform.position.x >= target.transform.position.x)
 		{
-			Vector3 _position_c01;
-			_position_c01 = transform.position;
-			_position_c01.x = transform.position.x - 2 * Time.deltaTime;
-			transform.position = _position_c01;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - 2 * Time.deltaTime;
+			transform.position = position;
 		}
 		if (Input.touches.Length > 0)
 		{

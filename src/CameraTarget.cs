@@ -22,45 +22,39 @@ public class CameraTarget : UnityEngine.MonoBehaviour
 		// Only values 1 to 6 move the object; any other value leaves it where it is.
 		if (Controller.moto == 1)
 		{
-			Vector3 _position_c00;
-			_position_c00 = transform.position;
-			_position_c00.x = moto01.transform.position.x + 0.4f;
-			transform.position = _position_c00;
+			Vector3 position = transform.position;
+			position.x = moto01.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 		if (Controller.moto == 2)
 		{
-			Vector3 _position_c01;
-			_position_c01 = transform.position;
-			_position_c01.x = moto02.transform.position.x + 0.4f;
-			transform.position = _position_c01;
+			Vector3 position = transform.position;
+			position.x = moto02.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 		if (Controller.moto == 3)
 		{
-			Vector3 _position_c02;
-			_position_c02 = transform.position;
-			_position_c02.x = moto03.transform.position.x + 0.4f;
-			transform.position = _position_c02;
+			Vector3 position = transform.position;
+			position.x = moto03.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 		if (Controller.moto == 4)
 		{
-			Vector3 _position_c03;
-			_position_c03 = transform.position;
-			_position_c03.x = moto04.transform.position.x + 0.4f;
-			transform.position = _position_c03;
+			Vector3 position = transform.position;
+			position.x = moto04.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 		if (Controller.moto == 5)
 		{
-			Vector3 _position_c04;
-			_position_c04 = transform.position;
-			_position_c04.x = moto05.transform.position.x + 0.4f;
-			transform.position = _position_c04;
+			Vector3 position = transform.position;
+			position.x = moto05.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 		if (Controller.moto == 6)
 		{
-			Vector3 _position_c05;
-			_position_c05 = transform.position;
-			_position_c05.x = moto06.transform.position.x + 0.4f;
-			transform.position = _position_c05;
+			Vector3 position = transform.position;
+			position.x = moto06.transform.position.x + 0.4f;
+			transform.position = position;
 		}
 	}
 

@@ -19,32 +19,12 @@ public class CarEmitter : UnityEngine.MonoBehaviour
 		// Random.Range with int bounds leaves out the upper bound, so indices run 0 to 5 and
 		// vehicles needs at least six entries.
 		GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0, 6)]);
-		float _position_x_c00;
-		float _traverse_i_c00;
-		float _position_x_c01;
-		_traverse_i_c00 = transform.position.x;
-		_position_x_c01 = _traverse_i_c00;
-		Vector3 _position_c02;
-		Vector3 _traverse_i_c01;
-		Vector3 _position_c03;
-		_traverse_i_c01 = clone.transform.position;
-		_position_c02 = _traverse_i_c01;
-		_position_c02.x = _position_x_c00 = _position_x_c01;
-		_position_c03 = _position_c02;
-		clone.transform.position = _position_c03;
-		float _position_z_c00;
-		float _traverse_i_c02;
-		float _position_z_c01;
-		_traverse_i_c02 = transform.position.z;
-		_position_z_c01 = _traverse_i_c02;
-		Vector3 _position_c04;
-		Vector3 _traverse_i_c03;
-		Vector3 _position_c05;
-		_traverse_i_c03 = clone.transform.position;
-		_position_c04 = _traverse_i_c03;
-		_position_c04.z = _position_z_c00 = _position_z_c01;
-		_position_c05 = _position_c04;
-		clone.transform.position = _position_c05;
+		Vector3 position = clone.transform.position;
+		position.x = transform.position.x;
+		clone.transform.position = position;
+		position = clone.transform.position;
+		position.z = transform.position.z;
+		clone.transform.position = position;
 	}
 
 	public virtual void Main()

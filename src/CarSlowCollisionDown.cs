@@ -27,10 +27,9 @@ public class CarSlowCollisionDown : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		Vector3 _position_c00;
-		_position_c00 = transform.position;
-		_position_c00.z = transform.position.z - speed * Time.deltaTime;
-		transform.position = _position_c00;
+		Vector3 position = transform.position;
+		position.z = transform.position.z - speed * Time.deltaTime;
+		transform.position = position;
 		if (transform.position.z <= main.transform.position.z - 5)
 		{
 			Destroy(gameObject);
@@ -39,10 +38,8 @@ public class CarSlowCollisionDown : UnityEngine.MonoBehaviour
 
 	 public virtual void OnTriggerEnter(Collider other)
 	{
-		bool notCrashed;
-		notCrashed = !Controller.playerCrashed;
 		// A touch while the player is jumping does not count here, unlike CarSlowCollisionUpDown.
-		if (other.tag == @"Player" && notCrashed && Controller.isJumping == false && Controller.canPlay == true)
+		if (other.tag == @"Player" && !Controller.playerCrashed && Controller.isJumping == false && Controller.canPlay == true)
 		{
 			Destroy(GameObject.Find("PlayerShadow"));
 			GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

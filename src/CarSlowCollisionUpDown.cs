@@ -26,10 +26,9 @@ public class CarSlowCollisionUpDown : UnityEngine.MonoBehaviour
 	// Update is called once per frame
 	public virtual void Update()
 	{
-		Vector3 _position_c00;
-		_position_c00 = transform.position;
-		_position_c00.z = transform.position.z - speed * Time.deltaTime;
-		transform.position = _position_c00;
+		Vector3 position = transform.position;
+		position.z = transform.position.z - speed * Time.deltaTime;
+		transform.position = position;
 		if (transform.position.z <= main.transform.position.z - 5)
 		{
 			Destroy(gameObject);
@@ -38,9 +37,7 @@ public class CarSlowCollisionUpDown : UnityEngine.MonoBehaviour
 
 	 public virtual void OnTriggerEnter(Collider other)
 	{
-		bool notCrashed;
-		notCrashed = !Controller.playerCrashed;
-		if (other.tag == @"Player" && notCrashed && Controller.canPlay == true)
+		if (other.tag == @"Player" && !Controller.playerCrashed && Controller.canPlay == true)
 		{
 			Destroy(GameObject.Find("PlayerShadow"));
 			GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

@@ -46,17 +46,15 @@ public class Cars : UnityEngine.MonoBehaviour
 		}
 		if (turnLeft == true)
 		{
-			Vector3 _position_c00;
-			_position_c00 = transform.position;
-			_position_c00.x = transform.position.x - 0.6f * Time.deltaTime;
-			transform.position = _position_c00;
+			Vector3 position = transform.position;
+			position.x = transform.position.x - 0.6f * Time.deltaTime;
+			transform.position = position;
 		}
 		if (turnRight == true)
 		{
-			Vector3 _position_c01;
-			_position_c01 = transform.position;
-			_position_c01.x = transform.position.x + 0.6f * Time.deltaTime;
-			transform.position = _position_c01;
+			Vector3 position = transform.position;
+			position.x = transform.position.x + 0.6f * Time.deltaTime;
+			transform.position = position;
 		}
 	}
 
@@ -71,17 +69,9 @@ public class Cars : UnityEngine.MonoBehaviour
 		}
 		if (other.tag == @"LaneSetA")
 		{
-			int _rotation_y_c02;
-			_rotation_y_c02 = 180;
-			Quaternion _rotation_c04;
-			Quaternion _transform_rotation_c01;
-			Quaternion _rotation_c05;
-			_transform_rotation_c01 = transform.rotation;
-			_rotation_c04 = _transform_rotation_c01;
+			Quaternion rotation = transform.rotation;
 			// Sets the y angle to 180, a half turn, and keeps the other two angles.
-			_rotation_c04 = Quaternion.Euler(_transform_rotation_c01.eulerAngles.x, _rotation_y_c02, _transform_rotation_c01.eulerAngles.z);
-			_rotation_c05 = _rotation_c04;
-			transform.rotation = _rotation_c05;
+			transform.rotation = Quaternion.Euler(rotation.eulerAngles.x, 180, rotation.eulerAngles.z);
 		}
 	}
 

@@ -35,32 +35,12 @@ public class CarsEmitterBAA : UnityEngine.MonoBehaviour
 			// The int upper bound is left out: indices 0 to 7, so vehicles needs at least eight
 			// entries.
 			GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0, 8)]);
-			float _position_x_c02;
-			float _transform_position_x_c00;
-			float _position_x_c03;
-			_transform_position_x_c00 = transform.position.x;
-			_position_x_c03 = _transform_position_x_c00;
-			Vector3 _position_c04;
-			Vector3 _clone_transform_position_c00;
-			Vector3 _position_c05;
-			_clone_transform_position_c00 = clone.transform.position;
-			_position_c04 = _clone_transform_position_c00;
-			_position_c04.x = _position_x_c02 = _position_x_c03;
-			_position_c05 = _position_c04;
-			clone.transform.position = _position_c05;
-			float _position_z_c02;
-			float _transform_position_z_c00;
-			float _position_z_c03;
-			_transform_position_z_c00 = transform.position.z;
-			_position_z_c03 = _transform_position_z_c00;
-			Vector3 _position_c06;
-			Vector3 _clone_transform_position_c01;
-			Vector3 _position_c07;
-			_clone_transform_position_c01 = clone.transform.position;
-			_position_c06 = _clone_transform_position_c01;
-			_position_c06.z = _position_z_c02 = _position_z_c03;
-			_position_c07 = _position_c06;
-			clone.transform.position = _position_c07;
+			Vector3 position = clone.transform.position;
+			position.x = transform.position.x;
+			clone.transform.position = position;
+			position = clone.transform.position;
+			position.z = transform.position.z;
+			clone.transform.position = position;
 		}
 		// Starts a new wait-and-spawn cycle, giving one spawn per interval for the life of the
 		// object.

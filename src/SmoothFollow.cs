@@ -45,10 +45,9 @@ public class SmoothFollow : UnityEngine.MonoBehaviour
 		// Steps back distance units along the eased heading, then height is overwritten with the
 		// eased value.
 		transform.position -= currentRotation * UnityEngine.Vector3.forward * distance;
-		float _currentHeight_c00 = currentHeight;
-		Vector3 _position_c01 = transform.position;
-		_position_c01.y = _currentHeight_c00;
-		transform.position = _position_c01;
+		Vector3 position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
 		transform.LookAt(target);
 	}
 
