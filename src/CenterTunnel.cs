@@ -11,10 +11,9 @@ public class CenterTunnel : MonoBehaviour
 		this.main = GameObject.Find("Player").transform;
 		
 		// Always centred at x 0.19, whatever the emitter's x.
-		float x = 0.19f;
 		Vector3 position = this.transform.position;
-		float num = position.x = x;
-		Vector3 vector = this.transform.position = position;
+		position.x = 0.19f;
+		this.transform.position = position;
 	}
 	
 	public virtual void Update()

@@ -21,11 +21,10 @@ public class CityCreator : MonoBehaviour
 		if (other.tag == "Player") {
 			// Places the next section 70 units ahead of the player, then removes this trigger so
 			// it fires only once.
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.city);
-			float z = this.main.transform.position.z + 70;
-			Vector3 position = gameObject.transform.position;
-			float num = position.z = z;
-			Vector3 vector = gameObject.transform.position = position;
+			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.city);
+			Vector3 position = clone.transform.position;
+			position.z = this.main.transform.position.z + 70;
+			clone.transform.position = position;
 			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}

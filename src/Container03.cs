@@ -18,33 +18,29 @@ public class Container03 : MonoBehaviour
 		this.xRange = UnityEngine.Random.Range(1,10);
 	
 		if (this.xRange <= 5)  {
-			float x = -0.15f;
-			Vector3 localPosition = this.transform.position;
-			localPosition.x = x;
-			this.transform.position = localPosition;
+			Vector3 position = this.transform.position;
+			position.x = -0.15f;
+			this.transform.position = position;
 		}
 		
 		if (this.xRange >= 6) {
-			float x2 = 0.53f;
-			Vector3 localPosition2 = this.transform.position;
-			localPosition2.x = x2;
-			this.transform.position = localPosition2;
+			Vector3 position = this.transform.position;
+			position.x = 0.53f;
+			this.transform.position = position;
 		}
 			// A second independent roll decides mirroring, so position and facing vary separately.
 			this.xRange = UnityEngine.Random.Range(1,10);
 		
 		if (this.xRange <= 5)  {
-			int x3 = -1;
 			Vector3 localScale = this.transform.localScale;
-			localScale.x = x3;
+			localScale.x = -1;
 			this.transform.localScale = localScale;
 		}
 		
 		if (this.xRange >= 6) {
-			int x4 = 1;
-			Vector3 localScale2 = this.transform.localScale;
-			localScale2.x = x4;
-			this.transform.localScale = localScale2;
+			Vector3 localScale = this.transform.localScale;
+			localScale.x = 1;
+			this.transform.localScale = localScale;
 		}
 	}
 	

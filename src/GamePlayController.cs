@@ -14,8 +14,7 @@ public class GamePlayController : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		string location = null;
-		ChartboostAd.Instance().LoadInterstitialAd(location, true);
+		ChartboostAd.Instance().LoadInterstitialAd(null, true);
 		GameObject.Find("Controller").SendMessage("Pitch", SendMessageOptions.DontRequireReceiver);
 		Controller.playerCrashed = false;
 		Controller.isPaused = false;

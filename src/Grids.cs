@@ -21,10 +21,9 @@ public class Grids : MonoBehaviour
 	
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool bResult = true;
 		// Fires only while the player is alive and play is enabled, so a gap cannot trigger a
 		// second fall.
-		if (other.tag == "Player" && !Controller.playerCrashed && Controller.canPlay == bResult) {
+		if (other.tag == "Player" && !Controller.playerCrashed && Controller.canPlay) {
 			// The shadow is destroyed before the fall message so it does not stay on the road.
 			UnityEngine.Object.Destroy(GameObject.Find("PlayerShadow"));
 			GameObject.Find("PlayerObject").SendMessage("Fall", SendMessageOptions.DontRequireReceiver);

@@ -19,10 +19,9 @@ public class MagnetEmitter : MonoBehaviour
     
      public void Emitter()
     {
-        	bool hl = true;
 			// If the player has crashed or Controller.fuel is false, nothing spawns and the cycle
 			// stops for good.
-			if (Controller.playerCrashed == false && Controller.fuel == hl)
+			if (Controller.playerCrashed == false && Controller.fuel == true)
 			{
             	GameObject tunow = (GameObject) Instantiate(fuel);
             	// Takes only x and z from this emitter, keeping the prefab's own y height.

@@ -23,19 +23,16 @@ public class RoadBlocksEmitterAAA : MonoBehaviour
 
 	public virtual void Emitter()
 	{
-		bool flag = true;
-		if (!Controller.playerCrashed && Controller.fuel == flag && Controller.canPlay == flag)
+		if (!Controller.playerCrashed && Controller.fuel && Controller.canPlay)
 		{
 			// The integer index runs 0 to 39, so vehicles must hold at least 40 entries.
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.vehicles[UnityEngine.Random.Range(0, 40)]);
-			float x = base.transform.position.x;
-			Vector3 position = gameObject.transform.position;
-			float num = position.x = x;
-			Vector3 vector = gameObject.transform.position = position;
-			float z = base.transform.position.z;
-			vector = gameObject.transform.position;
-			float num2 = vector.z = z;
-			vector = (gameObject.transform.position = vector);
+			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.vehicles[UnityEngine.Random.Range(0, 40)]);
+			Vector3 position = clone.transform.position;
+			position.x = base.transform.position.x;
+			clone.transform.position = position;
+			position = clone.transform.position;
+			position.z = base.transform.position.z;
+			clone.transform.position = position;
 		}
 		// Restarts the loop even when nothing spawned, so spawning resumes once the conditions
 		// hold again.

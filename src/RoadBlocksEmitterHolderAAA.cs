@@ -17,10 +17,9 @@ public class RoadBlocksEmitterHolderAAA : MonoBehaviour
 	public virtual void Update()
 	{
 		// Keeps the emitter 20 units ahead of the player each frame.
-		float z = this.main.transform.position.z + 20;
 		Vector3 position = base.transform.position;
-		float num = position.z = z;
-		Vector3 vector = base.transform.position = position;
+		position.z = this.main.transform.position.z + 20;
+		base.transform.position = position;
 	}
 
 	public virtual IEnumerator Restart()
@@ -29,24 +28,21 @@ public class RoadBlocksEmitterHolderAAA : MonoBehaviour
 		int xRange = UnityEngine.Random.Range(1, 4);
 		if (xRange == 1)
 		{
-			float x = -0.21f;
 			Vector3 position = base.transform.position;
-			float num = position.x = x;
-			Vector3 vector = base.transform.position = position;
+			position.x = -0.21f;
+			base.transform.position = position;
 		}
 		if (xRange == 2)
 		{
-			float x2 = 0.52f;
-			Vector3 position2 = base.transform.position;
-			float num2 = position2.x = x2;
-			Vector3 vector2 = base.transform.position = position2;
+			Vector3 position = base.transform.position;
+			position.x = 0.52f;
+			base.transform.position = position;
 		}
 		if (xRange == 3)
 		{
-			float x3 = 1.18f;
-			Vector3 position3 = base.transform.position;
-			float num3 = position3.x = x3;
-			Vector3 vector3 = base.transform.position = position3;
+			Vector3 position = base.transform.position;
+			position.x = 1.18f;
+			base.transform.position = position;
 		}
 		// Calls Start again every 0.1 seconds, which starts a new Restart coroutine, so the lane
 		// is rerolled about ten times a second.

@@ -20,18 +20,15 @@ public class TimesEmitter : MonoBehaviour
 
 	public virtual void Emitter()
 	{
-		bool flag = true;
-		if (!Controller.playerCrashed && Controller.fuel == flag)
+		if (!Controller.playerCrashed && Controller.fuel)
 		{
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(this.fuel);
-			float x = base.transform.position.x;
-			Vector3 position = gameObject.transform.position;
-			float num = position.x = x;
-			Vector3 vector = gameObject.transform.position = position;
-			float z = base.transform.position.z;
-			vector = gameObject.transform.position;
-			float num2 = vector.z = z;
-			vector = (gameObject.transform.position = vector);
+			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.fuel);
+			Vector3 position = clone.transform.position;
+			position.x = base.transform.position.x;
+			clone.transform.position = position;
+			position = clone.transform.position;
+			position.z = base.transform.position.z;
+			clone.transform.position = position;
 			// The loop restarts only after a successful spawn, so once fuel runs out or the player
 			// crashes, no further fuel appears.
 			base.StartCoroutine(this.Start());
