@@ -23,10 +23,10 @@ public class MagnetEmitter : MonoBehaviour
 			// stops for good.
 			if (Controller.playerCrashed == false && Controller.fuel == true)
 			{
-            	GameObject tunow = (GameObject) Instantiate(fuel);
+            	GameObject clone = (GameObject) Instantiate(fuel);
             	// Takes only x and z from this emitter, keeping the prefab's own y height.
-            	tunow.transform.position = new Vector3 (transform.position.x, tunow.transform.position.y, tunow.transform.position.z);
-				tunow.transform.position = new Vector3 (tunow.transform.position.x, tunow.transform.position.y, transform.position.z);
+            	clone.transform.position = new Vector3 (transform.position.x, clone.transform.position.y, clone.transform.position.z);
+				clone.transform.position = new Vector3 (clone.transform.position.x, clone.transform.position.y, transform.position.z);
 				StartCoroutine(Start());
 			}
     }
