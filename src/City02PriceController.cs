@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -13,7 +12,7 @@ public class City02PriceController : MonoBehaviour
 	{
 		// The price text is rebuilt every frame; once the city is owned, the GUIText is switched
 		// off and stays off.
-		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city02Price.ToString());
+		base.guiText.text = "$ " + Controller.city02Price.ToString();
 		if (Controller.city02 == 1)
 		{
 			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -12,7 +11,7 @@ public class City03PriceController : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows "$ " and the price, for example "$ 500"; the text is hidden once city03 is 1.
-		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city03Price.ToString());
+		base.guiText.text = "$ " + Controller.city03Price.ToString();
 		if (Controller.city03 == 1)
 		{
 			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -12,7 +11,7 @@ public class City04PriceController : MonoBehaviour
 	public virtual void Update()
 	{
 		// The price label is switched off once city04 is 1 and is never re-enabled in this script.
-		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.city04Price.ToString());
+		base.guiText.text = "$ " + Controller.city04Price.ToString();
 		if (Controller.city04 == 1)
 		{
 			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;

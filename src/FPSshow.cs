@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class FPSshow : UnityEngine.MonoBehaviour
@@ -44,7 +43,7 @@ public class FPSshow : UnityEngine.MonoBehaviour
 		{
 			return;
 		}
-		guiText.text = RuntimeServices.op_Addition(string.Empty, (accum / frames).ToString("f2"));
+		guiText.text = (accum / frames).ToString("f2");
 		timeleft = updateInterval;
 		accum = 0;
 		frames = 0;

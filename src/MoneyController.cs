@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -12,7 +11,7 @@ public class MoneyController : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows "$ " and the money from the current run, refreshed every frame.
-		base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.money.ToString());
+		base.guiText.text = "$ " + Controller.money.ToString();
 	}
 
 	public virtual void Main()

@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 
@@ -22,23 +21,23 @@ public class MotoPriceController : MonoBehaviour
 		// Bike 1 has no case here, so when moto is 1 the label keeps whatever text it showed last.
 		if (Controller.moto == 2)
 		{
-			base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.moto02Price.ToString());
+			base.guiText.text = "$ " + Controller.moto02Price.ToString();
 		}
 		if (Controller.moto == 3)
 		{
-			base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.moto03Price.ToString());
+			base.guiText.text = "$ " + Controller.moto03Price.ToString();
 		}
 		if (Controller.moto == 4)
 		{
-			base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.moto04Price.ToString());
+			base.guiText.text = "$ " + Controller.moto04Price.ToString();
 		}
 		if (Controller.moto == 5)
 		{
-			base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.moto05Price.ToString());
+			base.guiText.text = "$ " + Controller.moto05Price.ToString();
 		}
 		if (Controller.moto == 6)
 		{
-			base.guiText.text = RuntimeServices.op_Addition("$ ", Controller.moto06Price.ToString());
+			base.guiText.text = "$ " + Controller.moto06Price.ToString();
 		}
 	}
 

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,6 +11,6 @@ public class ScoreTableDistance : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows distance with one decimal, e.g. 12.345 as "12.3 m".
-		this.guiText.text = RuntimeServices.op_Addition(Controller.distance.ToString("F1"), " m");
+		this.guiText.text = Controller.distance.ToString("F1") + " m";
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -12,7 +11,7 @@ public class ScoreTableRecord : MonoBehaviour
 	public virtual void Update()
 	{
 		// Refreshed every frame from the static record, so it picks up a new high score at once.
-		this.guiText.text = RuntimeServices.op_Addition("$ ", Controller.record.ToString());
+		this.guiText.text = "$ " + Controller.record.ToString();
 	}
 	
 	public virtual void UpdateRecord()

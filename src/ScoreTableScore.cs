@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -13,6 +12,6 @@ public class ScoreTableScore : MonoBehaviour
 	public virtual void Update()
 	{
 		// Mirrors the static money counter every frame.
-		this.guiText.text = RuntimeServices.op_Addition("$ ", Controller.money.ToString());
+		this.guiText.text = "$ " + Controller.money.ToString();
 	}
 }

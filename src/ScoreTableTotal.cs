@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -28,6 +27,6 @@ public class ScoreTableTotal : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		this.guiText.text = RuntimeServices.op_Addition("$ ", Controller.total.ToString());
+		this.guiText.text = "$ " + Controller.total.ToString();
 	}
 }

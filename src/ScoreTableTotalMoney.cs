@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 
@@ -9,6 +8,6 @@ public class ScoreTableTotalMoney : MonoBehaviour
 	public virtual void Update()
 	{
 		// Shows the saved running total of all runs.
-		this.guiText.text = RuntimeServices.op_Addition("$ ", Controller.totalMoney.ToString());
+		this.guiText.text = "$ " + Controller.totalMoney.ToString();
 	}
 }

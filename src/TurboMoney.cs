@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class TurboMoney : UnityEngine.MonoBehaviour
@@ -26,6 +25,6 @@ public class TurboMoney : UnityEngine.MonoBehaviour
 			Controller.turboMoney = 0;
 			animation.Play(tMoneyHide.name);
 		}
-		guiText.text = RuntimeServices.op_Addition("+$ ", Controller.turboMoney.ToString("F0"));
+		guiText.text = "+$ " + Controller.turboMoney.ToString("F0");
 	}
 }
