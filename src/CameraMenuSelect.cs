@@ -71,7 +71,7 @@ public class CameraMenuSelect : UnityEngine.MonoBehaviour
 	 /// </summary>
 	 public virtual IEnumerator SwipeLeft()
 	{
-		yield return new WaitForSeconds((float)0.2);
+		yield return new WaitForSeconds(0.2f);
 		// Stops at 6: a value of 5 or less is raised by one.
 		if (Controller.moto <= 5)
 		{
@@ -81,7 +81,7 @@ public class CameraMenuSelect : UnityEngine.MonoBehaviour
 
 	 public virtual IEnumerator SwipeRight()
 	{
-		yield return new WaitForSeconds((float)0.2);
+		yield return new WaitForSeconds(0.2f);
 		// Stops at 1: a value of 2 or more is lowered by one.
 		if (Controller.moto >= 2)
 		{

@@ -15,7 +15,7 @@ public class CarEmitter : UnityEngine.MonoBehaviour
 	// Use this for initialization
 	public virtual System.Collections.IEnumerator Start()
 	{
-		yield return new WaitForSeconds((float)0.1);
+		yield return new WaitForSeconds(0.1f);
 		// Random.Range with int bounds leaves out the upper bound, so indices run 0 to 5 and
 		// vehicles needs at least six entries.
 		GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0, 6)]);

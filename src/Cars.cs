@@ -37,7 +37,7 @@ public class Cars : UnityEngine.MonoBehaviour
 	{
 		// Translate works in local space, so the 180 degree turn set on a LaneSetA trigger
 		// reverses the driving direction.
-		transform.Translate(0f, 0f, (float)speed * Time.deltaTime);
+		transform.Translate(0f, 0f, speed * Time.deltaTime);
 		// Cars behind the player by more than 5 units are destroyed, which keeps the number of
 		// live cars bounded.
 		if (transform.position.z <= main.transform.position.z - 5)
@@ -94,7 +94,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x >= -1.092284f)
 					{
 						turnLeft = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnLeft = false;
 					}
 				}
@@ -103,7 +103,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x <= 1.11932f)
 					{
 						turnRight = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnRight = false;
 					}
 				}
@@ -121,7 +121,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x >= -0.4420261f)
 					{
 						turnLeft = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnLeft = false;
 					}
 				}
@@ -130,7 +130,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x <= 0.4366069f)
 					{
 						turnRight = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnRight = false;
 					}
 				}
@@ -147,7 +147,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x >= -0.4420261f)
 					{
 						turnLeft = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnLeft = false;
 					}
 				}
@@ -156,7 +156,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x <= 0.4366069f)
 					{
 						turnRight = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnRight = false;
 					}
 				}
@@ -173,7 +173,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x >= -1.092284f)
 					{
 						turnLeft = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnLeft = false;
 					}
 				}
@@ -182,7 +182,7 @@ public class Cars : UnityEngine.MonoBehaviour
 					if (transform.position.x <= 1.11932f)
 					{
 						turnRight = true;
-						yield return new WaitForSeconds((float)1.3);
+						yield return new WaitForSeconds(1.3f);
 						turnRight = false;
 					}
 				}
@@ -190,7 +190,7 @@ public class Cars : UnityEngine.MonoBehaviour
 		}
 		// After a 6 second wait Start is called again, which looks up the player and starts the
 		// next Lane cycle.
-		yield return new WaitForSeconds((float)6);
+		yield return new WaitForSeconds(6);
 		Start();
 	}
 

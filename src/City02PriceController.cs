@@ -15,7 +15,7 @@ public class City02PriceController : MonoBehaviour
 		base.guiText.text = "$ " + Controller.city02Price.ToString();
 		if (Controller.city02 == 1)
 		{
-			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+			base.guiText.enabled = false;
 		}
 	}
 

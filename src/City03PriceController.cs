@@ -14,7 +14,7 @@ public class City03PriceController : MonoBehaviour
 		base.guiText.text = "$ " + Controller.city03Price.ToString();
 		if (Controller.city03 == 1)
 		{
-			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+			base.guiText.enabled = false;
 		}
 	}
 

@@ -14,7 +14,7 @@ public class City04PriceController : MonoBehaviour
 		base.guiText.text = "$ " + Controller.city04Price.ToString();
 		if (Controller.city04 == 1)
 		{
-			((GUIText)base.GetComponent(typeof(GUIText))).enabled = false;
+			base.guiText.enabled = false;
 		}
 	}
 

@@ -21,7 +21,7 @@ public class FPSshow : UnityEngine.MonoBehaviour
 	{
 		// Without a GUIText the script disables itself, so Update never reads the missing
 		// component.
-		if (!(bool)GetComponent<GUIText>())
+		if (!GetComponent<GUIText>())
 		{
 			print("FramesPerSecond needs a GUIText component!");
 			enabled = false;

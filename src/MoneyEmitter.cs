@@ -37,7 +37,7 @@ public class MoneyEmitter : MonoBehaviour
 			Vector3 position1 = coin.transform.position;
 			position1.z = emitterZ;
 			coin.transform.position = position1;
-			this.StartCoroutine_Auto(this.Start());
+			this.StartCoroutine(this.Start());
 		}
 	}
 

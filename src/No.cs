@@ -9,7 +9,7 @@ public class No : UnityEngine.MonoBehaviour
 	{
 		// Touch is handled through the GUITexture hit test and mouse clicks through OnMouseDown;
 		// both close the parent prompt.
-		if (Input.GetMouseButtonUp(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonUp(0) && guiTexture.HitTest(Input.mousePosition))
 		{
 			audio.Play();
 			Destroy(transform.parent.gameObject);

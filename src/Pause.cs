@@ -12,7 +12,7 @@ public class Pause : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		if (Input.GetMouseButtonUp(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition) && !Controller.isPaused)
+		if (Input.GetMouseButtonUp(0) && guiTexture.HitTest(Input.mousePosition) && !Controller.isPaused)
 		{
 			Controller.volume = 0;
 			Time.timeScale = 0;

@@ -19,7 +19,7 @@ public class ScoreTableTotal : MonoBehaviour
 		if (Controller.total >= Controller.record) {
 			Controller.record = Controller.total;
 			PlayerPrefs.SetInt("Record", Controller.record);
-			yield return new WaitForSeconds((float)1);
+			yield return new WaitForSeconds(1);
 	
 			UnityEngine.Object.Instantiate(this.newHighScore);
 		}

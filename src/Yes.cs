@@ -9,7 +9,7 @@ public class Yes : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (Input.GetMouseButtonUp(0) && ((GUIElement)guiTexture).HitTest(Input.mousePosition))
+		if (Input.GetMouseButtonUp(0) && guiTexture.HitTest(Input.mousePosition))
 		{
 			audio.Play();
 			// Only one purchase object is created, even if the prompt is tapped again.

@@ -113,7 +113,6 @@ namespace UnityEngine
 
 		/// <summary>Runs the routine up to its first yield now, the rest in later frames.</summary>
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
-		public void StartCoroutine_Auto(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
 		public static void print(object message) { Console.WriteLine(message); }
 	}
 
