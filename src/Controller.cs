@@ -63,8 +63,7 @@ public class Controller : MonoBehaviour
 		moto06=PlayerPrefs.GetInt("Moto06");
 		// Keeps the static state holder alive when MenuMain and later scenes load.
 		DontDestroyOnLoad(transform.gameObject);
-		// -1 equals SleepTimeout.NeverSleep, so the screen stays on during play.
-		Screen.sleepTimeout= -1;			
+		Screen.sleepTimeout= SleepTimeout.NeverSleep;			
 		Screen.SetResolution(480,800, true);		
 		Application.targetFrameRate=800;	
 		record =PlayerPrefs.GetInt("Record");	

@@ -313,6 +313,11 @@ namespace UnityEngine
 		public static void SetResolution(int width, int height, bool fullscreen) { Screen.width = width; Screen.height = height; }
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	/// <summary>Level loads, URLs and quitting are recorded and the last two printed.</summary>
 	public static class Application
 	{
