@@ -29,14 +29,12 @@ public class MoneyEmitter : MonoBehaviour
 			// Random.Range with ints excludes the top value, so indices run 0 to 3 and the array
 			// needs at least 4 prefabs.
 			GameObject coin = (GameObject)UnityEngine.Object.Instantiate(this.money[UnityEngine.Random.Range(0, 4)]);
-			float emitterX = base.transform.position.x;
 			Vector3 position = coin.transform.position;
-			position.x = emitterX;
+			position.x = base.transform.position.x;
 			coin.transform.position = position;
-			float emitterZ = base.transform.position.z;
-			Vector3 position1 = coin.transform.position;
-			position1.z = emitterZ;
-			coin.transform.position = position1;
+			position = coin.transform.position;
+			position.z = base.transform.position.z;
+			coin.transform.position = position;
 			this.StartCoroutine(this.Start());
 		}
 	}

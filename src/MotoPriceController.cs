@@ -14,9 +14,8 @@ public class MotoPriceController : MonoBehaviour
 	{
 		// The price label follows the locker's x position, so it hides and shows along with the
 		// locker.
-		float lockerX = locker.transform.position.x;
 		Vector3 position = base.transform.position;
-		position.x = lockerX;
+		position.x = locker.transform.position.x;
 		base.transform.position = position;
 		// Bike 1 has no case here, so when moto is 1 the label keeps whatever text it showed last.
 		if (Controller.moto == 2)
