@@ -95,7 +95,7 @@ public class ButtonPlayMenuSelect : MonoBehaviour
 
 	public virtual void OnMouseDown()
 	{
-		// Only this entry point checks blockTouch before loading, just like the Update path does.
+		// Checks blockTouch before loading, as the Update path does.
 		if (!Controller.blockTouch)
 		{
 			base.audio.Play();
