@@ -37,8 +37,6 @@ public class CarsEmitterBBA : UnityEngine.MonoBehaviour
 			GameObject clone = (GameObject)Instantiate(vehicles[UnityEngine.Random.Range(0, 8)]);
 			Vector3 position = clone.transform.position;
 			position.x = transform.position.x;
-			clone.transform.position = position;
-			position = clone.transform.position;
 			position.z = transform.position.z;
 			clone.transform.position = position;
 		}

@@ -31,8 +31,6 @@ public class MoneyEmitter : MonoBehaviour
 			GameObject coin = (GameObject)UnityEngine.Object.Instantiate(this.money[UnityEngine.Random.Range(0, 4)]);
 			Vector3 position = coin.transform.position;
 			position.x = base.transform.position.x;
-			coin.transform.position = position;
-			position = coin.transform.position;
 			position.z = base.transform.position.z;
 			coin.transform.position = position;
 			this.StartCoroutine(this.Start());

@@ -29,8 +29,6 @@ public class RoadBlocksEmitterAAA : MonoBehaviour
 			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.vehicles[UnityEngine.Random.Range(0, 40)]);
 			Vector3 position = clone.transform.position;
 			position.x = base.transform.position.x;
-			clone.transform.position = position;
-			position = clone.transform.position;
 			position.z = base.transform.position.z;
 			clone.transform.position = position;
 		}

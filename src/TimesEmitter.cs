@@ -25,8 +25,6 @@ public class TimesEmitter : MonoBehaviour
 			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.fuel);
 			Vector3 position = clone.transform.position;
 			position.x = base.transform.position.x;
-			clone.transform.position = position;
-			position = clone.transform.position;
 			position.z = base.transform.position.z;
 			clone.transform.position = position;
 			// The loop restarts only after a successful spawn, so once fuel runs out or the player

@@ -25,8 +25,6 @@ public class TunnelEmitter : MonoBehaviour
 			GameObject clone = (GameObject)UnityEngine.Object.Instantiate(this.tunnel);
 			Vector3 position = clone.transform.position;
 			position.x = base.transform.position.x;
-			clone.transform.position = position;
-			position = clone.transform.position;
 			position.z = base.transform.position.z;
 			clone.transform.position = position;
 			// The loop continues only after a spawn; an empty tank or a crash ends it for good.
